@@ -76,8 +76,8 @@ namespace Sea4
             //
             this.exitToolStripMenuItem = this.menuItem("exitToolStripMenuItem", "Exit", this.exitToolStripMenuItem_Click);
             this.newGameToolStripMenuItem = this.menuItem("newGameToolStripMenuItem", "New Game", this.newGame_Click);
-            this.loadGameToolStripMenuItem = this.menuItem("loadGameToolStripMenuItem", "Load Game", null);
-            this.saveGameToolStripMenuItem = this.menuItem("saveGameToolStripMenuItem", "Save Game", null);
+            this.loadGameToolStripMenuItem = this.menuItem("loadGameToolStripMenuItem", "Load Game", this.loadGameToolStripMenuItem_Click);
+            this.saveGameToolStripMenuItem = this.menuItem("saveGameToolStripMenuItem", "Save Game", this.saveGameToolStripMenuItem_Click);
             this.fileToolStripMenuItem = this.menuItem("fileToolStripMenuItem", "File", null);
             this.fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.newGameToolStripMenuItem, this.loadGameToolStripMenuItem, this.saveGameToolStripMenuItem, this.exitToolStripMenuItem });
             this.num1 = this.menuItem("num1", "1", this.option_Click);
