@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +40,30 @@ namespace Sea4.Tests
                 Assert.Equal(Color.Black, driver.Get<Button>("s71").BackColor);
                 Assert.Same(driver.Get<Panel>("panel1"), driver.Get<PictureBox>("B1").Parent);
             }
+        }
+
+        /// <summary>Gives its draws in order, then throws, so a placement that needs another draw fails.</summary>
+        private sealed class Draws : Random
+        {
+            private readonly Queue<int> draws;
+            public Draws(params int[] values) { draws = new Queue<int>(values); }
+            public override int Next(int minValue, int maxValue) { return Math.Max(minValue, draws.Dequeue()); }
+        }
+
+        [Fact]
+        public void TheComputerTriesEveryDirectionFromItsStartCell()
+        {
+            var grid = new string[8, 8];
+            for (int r = 0; r < 8; r++)
+                for (int c = 0; c < 8; c++)
+                    grid[r, c] = r == 0 && c < 5 ? "XX" : "MM";
+            var ai = new AI(grid, "normal");
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(AI).GetField("compShipCount", hidden).SetValue(ai, 1);
+            // start cell (0,4), from which only direction 4 fits, then the lowest direction drawn
+            typeof(AI).GetField("random", hidden).SetValue(ai, new Draws(0, 4, 0));
+            typeof(AI).GetMethod("placeCompShips", hidden).Invoke(ai, null);
+            Assert.Equal(new[] { "A1", "A1", "A1", "A1", "A1" }, new[] { grid[0, 0], grid[0, 1], grid[0, 2], grid[0, 3], grid[0, 4] });
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace Sea4
                 }
 
                 // Directions are tried in turn from a random start, wrapping past 4 back to 1.
-                int randSpot = random.Next(0, 5);
+                int randSpot = random.Next(1, 5);
 
                 // No break is needed here. Once a ship is marked, its start cell is no longer
                 // "XX", so clearPath fails for every later direction.
