@@ -53,10 +53,9 @@ namespace Sea4.Tests
         [Fact]
         public void TheComputerTriesEveryDirectionFromItsStartCell()
         {
-            var grid = new string[8, 8];
-            for (int r = 0; r < 8; r++)
-                for (int c = 0; c < 8; c++)
-                    grid[r, c] = r == 0 && c < 5 ? "XX" : "MM";
+            string[,] grid = GameRuleTests.Grid("MM");
+            for (int c = 0; c < 5; c++)
+                grid[0, c] = "XX";
             var ai = new AI(grid, "normal");
             const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
             typeof(AI).GetField("compShipCount", hidden).SetValue(ai, 1);
