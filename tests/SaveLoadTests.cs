@@ -15,6 +15,7 @@ namespace Sea4.Tests
             try
             {
                 string[,] player, computer;
+                string memory;
                 using (var saved = new FormDriver())
                 {
                     saved.Click("num1");
@@ -25,6 +26,7 @@ namespace Sea4.Tests
                     saved.Click("fire");
                     player = (string[,])saved.Get<string[,]>("playerState").Clone();
                     computer = (string[,])saved.Get<Game>("game").getCompState().Clone();
+                    memory = saved.Get<Game>("game").getComputerMemory();
                     saved.Form.saveGame(file);
                 }
                 using (var loaded = new FormDriver())
@@ -36,6 +38,7 @@ namespace Sea4.Tests
                     Assert.Equal(player, loaded.Get<string[,]>("playerState"));
                     Assert.Equal(computer, game.getCompState());
                     Assert.Equal(new[] { 1, 1 }, new[] { game.getPlayerCount(), game.getComputerCount() });
+                    Assert.Equal(memory, game.getComputerMemory());
                     Assert.Equal(Color.Black, loaded.Get<Button>("s02").BackColor);
                     Assert.Equal(Color.White, loaded.Get<Button>(BattleTests.CellsOf(computer, "MM")[0]).BackColor);
                     string ship = BattleTests.CellsOf(computer, "A1")[0];

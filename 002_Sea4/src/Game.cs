@@ -273,6 +273,26 @@ namespace Sea4
 
         }
 
+        /// <summary>
+        /// What the computer remembers of its shots: the ship it last hit, whether that was its
+        /// first hit on the ship, the hit cell and the misses in a row. A saved game keeps it, so
+        /// after loading the computer goes on as before.
+        /// </summary>
+        public String getComputerMemory()
+        {
+            return lastShipCompHit + " " + firstTimeHit + " " + hitX + " " + hitY + " " + missCounter;
+        }
+
+        public void setComputerMemory(String memory)
+        {
+            String[] parts = memory.Split(' ');
+            lastShipCompHit = parts[0];
+            firstTimeHit = Convert.ToBoolean(parts[1]);
+            hitX = Convert.ToInt16(parts[2]);
+            hitY = Convert.ToInt16(parts[3]);
+            missCounter = Convert.ToInt16(parts[4]);
+        }
+
         public Color getComputerResult()
         {
             return computerResult;
