@@ -39,7 +39,7 @@ namespace Sea4.Tests
                     Assert.Equal(computer, game.getCompState());
                     Assert.Equal(new[] { 1, 1 }, new[] { game.getPlayerCount(), game.getComputerCount() });
                     Assert.Equal(memory, game.getComputerMemory());
-                    Assert.Equal(Color.Black, loaded.Get<Button>("s02").BackColor);
+                    Assert.Equal(Color.Black, loaded.Get<Button>("s" + BattleTests.CellsOf(player, "A1")[0].Substring(1)).BackColor);
                     Assert.Equal(Color.White, loaded.Get<Button>(BattleTests.CellsOf(computer, "MM")[0]).BackColor);
                     string ship = BattleTests.CellsOf(computer, "A1")[0];
                     Assert.Equal(Color.Aqua, loaded.Get<Button>(ship).BackColor);
