@@ -79,16 +79,16 @@ namespace Sea4
                 }
 
                 // Directions are tried in turn from a random start, wrapping past 4 back to 1.
-                int randSpot = random.Next(1, 5);
+                int direction = random.Next(1, 5);
 
                 // No break is needed here. Once a ship is marked, its start cell is no longer
                 // "XX", so clearPath fails for every later direction.
                 for (int i = 1; i <= 4; i++)
                 {
-                    if (randSpot > 4)
-                        randSpot = 1;
+                    if (direction > 4)
+                        direction = 1;
 
-                    if (randSpot == 1)
+                    if (direction == 1)
                     {
                         if (clearPath(x, y, 1, shipUnits))
                         {
@@ -96,7 +96,7 @@ namespace Sea4
                             shipPlaced = true;
                         }
                     }
-                    else if (randSpot == 2)
+                    else if (direction == 2)
                     {
                         if (clearPath(x, y, 2, shipUnits))
                         {
@@ -104,7 +104,7 @@ namespace Sea4
                             shipPlaced = true;
                         }
                     }
-                    else if (randSpot == 3)
+                    else if (direction == 3)
                     {
                         if (clearPath(x, y, 3, shipUnits))
                         {
@@ -112,7 +112,7 @@ namespace Sea4
                             shipPlaced = true;
                         }
                     }
-                    else if (randSpot == 4)
+                    else if (direction == 4)
                     {
                         if (clearPath(x, y, 4, shipUnits))
                         {
@@ -120,7 +120,7 @@ namespace Sea4
                             shipPlaced = true;
                         }
                     }
-                    randSpot++;
+                    direction++;
                 }
 
                 // If no direction fitted, counter stays the same and the next pass draws a new
